@@ -46,6 +46,7 @@ public class LionCollisionScript : MonoBehaviour {
 				lastHitObject = collision.collider.gameObject;
 				// Points come from the parent's tag, not the collider's.
 				goatCollidedWithObjectType(collision.gameObject.transform.parent.tag);
+				scoreObject.GetComponent<ScoreScript>().score += score;
 				DisplayTextOnCollision();
 				
 				// Subscribers get the object that was hit, after its score text has been spawned.

@@ -113,12 +113,14 @@ public class MainMenuScript : MonoBehaviour {
 	}
 	public void removeAds_OnClickListener(GameObject sender)
 	{
-
+		if(Billing.Purchase(GameConstants.remove_Ads_Preference_Tag))
+			PlayerPrefs.SetInt(GameConstants.remove_Ads_Preference_Tag,1);
 	}
 
 	public void restore_OnClickListener(GameObject sender)
 	{
-
+		if(Billing.Restore(GameConstants.remove_Ads_Preference_Tag))
+			PlayerPrefs.SetInt(GameConstants.remove_Ads_Preference_Tag,1);
 	}
 	public void SendFeedbackMail()
 	{
