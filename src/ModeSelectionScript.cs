@@ -41,9 +41,7 @@ public class ModeSelectionScript : MonoBehaviour {
 
 		}
 	}
-		// GetKey is true on every frame the key is held, so LoadLevel may be called repeatedly
-		// until the scene changes.
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyUp (KeyCode.Escape)) {
 						Application.LoadLevel ("Mainmenu2");
 				}
 	}

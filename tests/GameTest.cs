@@ -35,6 +35,8 @@ public abstract class GameTest
 		return output.ToString().Substring(from);
 	}
 
+	protected string Printed { get { return output.ToString(); } }
+
 	protected static GameObject Find(string name) { return Engine.objects.First(o => o.name == name); }
 	protected static T Find<T>(string name) { return Find(name).GetComponent<T>(); }
 	protected static string Show(string name) { return Program.Show(Find(name)); }

@@ -429,7 +429,6 @@ namespace UnityEngine
 		public static bool GetMouseButton(int button) { return mouseHeld; }
 		public static bool GetMouseButtonDown(int button) { return mouseHeld && !mouseWas; }
 		public static bool GetMouseButtonUp(int button) { return !mouseHeld && mouseWas; }
-		public static bool GetKey(KeyCode key) { return keysHeld.Contains(key); }
 		public static bool GetKeyUp(KeyCode key) { return !keysHeld.Contains(key) && keysWere.Contains(key); }
 		public static int touchCount { get { return touches.Count; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
