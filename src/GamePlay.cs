@@ -287,11 +287,11 @@ public class GamePlay : MonoBehaviour {
 			break;
 			
 			case "ELEPHANT":
-			clip = zebraSound;
+			clip = elephantSound;
 			break	;
 			
 			case "ZEBRA":
-			clip = elephantSound;
+			clip = zebraSound;
 			break;
 			
 			case "GOAT":

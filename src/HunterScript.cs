@@ -99,9 +99,7 @@ public class HunterScript : MonoBehaviour {
 		
 			
 			for(int i=0; i<hitColider_Hunter.Length; i++) {
-				// Always measures the first collider, so every pass of this loop gives the same
-				// distance.
-				float dis_hunter = Vector3.Distance(hitColider_Hunter[0].gameObject.transform.position,gameObject.transform.position);
+				float dis_hunter = Vector3.Distance(hitColider_Hunter[i].gameObject.transform.position,gameObject.transform.position);
 				
 				Debug.Log("dis_hunter"+dis_hunter);
 				
