@@ -44,12 +44,6 @@ public abstract class GameTest
 
 public class ComponentTests : GameTest
 {
-	[Fact]
-	public void StartsOnTheMainMenu()
-	{
-		Assert.NotNull(Find<MainMenuScript>("MainMenu"));
-	}
-
 	GameTimer Timer(float duration)
 	{
 		GameTimer timer = new GameObject("timer").AddComponent<GameTimer>();

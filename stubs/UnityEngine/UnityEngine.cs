@@ -403,9 +403,9 @@ namespace UnityEngine
 
 	public enum RuntimePlatform { LinuxPlayer, Android, IPhonePlayer }
 	public enum ScreenOrientation { LandscapeLeft }
-	public enum KeyCode { None, Escape, Space, Return }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public enum QueueMode { CompleteOthers, PlayNow }
+	public enum KeyCode { Escape }
+	public enum TouchPhase { Began, Moved, Ended }
+	public enum QueueMode { PlayNow }
 
 	public static class Screen
 	{
@@ -522,7 +522,7 @@ namespace UnityEngine
 			foreach (BoxCollider box in Engine.objects.SelectMany(o => o.components.OfType<BoxCollider>()).Where(c => c.Running)) {
 				float distance;
 				if (box.Hit(ray, out distance) && distance < hitInfo.distance)
-					hitInfo = new RaycastHit { collider = box, distance = distance, point = ray.GetPoint(distance) };
+					hitInfo = new RaycastHit { collider = box, distance = distance };
 			}
 			return hitInfo.collider != null;
 		}
@@ -538,8 +538,7 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
-		public Vector3 point;
+		internal float distance;
 	}
 
 	public class Collision
@@ -655,10 +654,7 @@ namespace UnityEngine
 	public class Texture : Object { public int width, height; }
 	public class Texture2D : Texture { }
 
-	public struct Quaternion
-	{
-		public static Quaternion identity { get { return new Quaternion(); } }
-	}
+	public struct Quaternion { }
 
 	public struct Rect
 	{
