@@ -113,8 +113,6 @@ namespace UnityEngine
 				b.Wake();
 			return copy;
 		}
-
-		protected Object Copy() { return (Object)MemberwiseClone(); }
 	}
 
 	public sealed class GameObject : Object
@@ -243,7 +241,7 @@ namespace UnityEngine
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
-		internal virtual Component Clone() { return (Component)Copy(); }
+		internal virtual Component Clone() { return (Component)MemberwiseClone(); }
 
 		/// <summary>
 		/// Invokes a script's own method by name, as the engine's messages do; an exception is
