@@ -22,10 +22,10 @@ public class GameTimer: MonoBehaviour
 
     Rect timebar_rect;
     /// <summary>
-    /// Resources are loaded in the constructor, so the timebar textures must exist under
+    /// Resources are loaded in Awake, so the timebar textures must exist under
     /// Resources/GamePlay or the Rect setup throws.
     /// </summary>
-    public GameTimer()
+    void Awake()
     {
         texture_gameplay_timebar_clock=(Texture2D)Resources.Load("GamePlay/timebar_clock", typeof(Texture2D));
         texture_gameplay_timebar=(Texture2D)Resources.Load("GamePlay/timebar", typeof(Texture2D));

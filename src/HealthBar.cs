@@ -92,8 +92,8 @@ public void gameCalculation() {
 			
 		   Application.LoadLevel("Game Over");
 		}
-		// After all four prompts the cycle restarts from the first animal.
-		if (i == 4)
+		// After all four prompts and the last kill the cycle restarts from the first animal.
+		if (i == 4 && !Health_Increasing_Animals_bool)
 		{
 			i = 0;
 			Health_Increasing_Animals_name=string.Empty;

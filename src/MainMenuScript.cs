@@ -58,7 +58,7 @@ public class MainMenuScript : MonoBehaviour {
 			GameObject.Find("PlayButton").GetComponent<Button>().interactable=false;
 			GameObject.Find("FeedBack Button").GetComponent<Button>().interactable=false;
 			GameObject.Find("MoreApps Button").GetComponent<Button>().interactable=false;
-			GameObject.Find("removeAds").GetComponent<Button>().interactable=false;
+			removeAds.GetComponent<Button>().interactable=false;
 			GameObject.Find("restore").GetComponent<Button>().interactable=false;
 			exitDialog.SetActive(true);
 			// The interstitial shows only when the preference is exactly 0.
@@ -90,7 +90,7 @@ public class MainMenuScript : MonoBehaviour {
 		GameObject.Find("PlayButton").GetComponent<Button>().interactable=true;
 		GameObject.Find("FeedBack Button").GetComponent<Button>().interactable=true;
 		GameObject.Find("MoreApps Button").GetComponent<Button>().interactable=true;
-		GameObject.Find("removeAds").GetComponent<Button>().interactable=true;
+		removeAds.GetComponent<Button>().interactable=true;
 		GameObject.Find("restore").GetComponent<Button>().interactable=true;
 
 		Camera.main.audio.PlayOneShot(clickSound);
@@ -105,7 +105,7 @@ public class MainMenuScript : MonoBehaviour {
 		GameObject.Find("PlayButton").GetComponent<Button>().interactable=true;
 		GameObject.Find("FeedBack Button").GetComponent<Button>().interactable=true;
 		GameObject.Find("MoreApps Button").GetComponent<Button>().interactable=true;
-		GameObject.Find("removeAds").GetComponent<Button>().interactable=true;
+		removeAds.GetComponent<Button>().interactable=true;
 		GameObject.Find("restore").GetComponent<Button>().interactable=true;
 		Camera.main.audio.PlayOneShot(clickSound);
 		exitDialog.SetActive(false);

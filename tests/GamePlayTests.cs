@@ -221,12 +221,17 @@ public class GamePlayTests : GameTest
 			Do("wait 0.04");
 			Assert.Equal("", blink.text);
 		}
-		foreach (string animal in new[] { "Deer", "Wolf", "BEAR", "ZEBRA", "Deer" }) {
+		foreach (string animal in new[] { "Deer", "Wolf", "BEAR", "ZEBRA" }) {
 			HealthBar.mytime = 75;
 			HealthBar.Health_Increasing_Animals_bool = false;
 			Do("wait 0.04");
 			Assert.Contains("Kill " + animal + "\n", blink.text);
 		}
+		Hit("ZEBRA");
+		Assert.Equal(1, Find("Bar 2").transform.localScale.x, 1);
+		HealthBar.mytime = 75;
+		Do("wait 0.04");
+		Assert.Contains("Kill Deer\n", blink.text);
 	}
 
 	[Fact]

@@ -23,9 +23,11 @@ public class MenuTests : GameTest
 	public void RemoveAdsPreferenceSkipsAdsAndHidesTheButton()
 	{
 		PlayerPrefs.SetInt(GameConstants.remove_Ads_Preference_Tag, 1);
-		string output = Do("click PlayButton", "click backButton", "key Escape", "click exitDialogNoButton");
+		string output = Do("click PlayButton", "click backButton", "key Escape");
+		Assert.True(Find("exitDialog").activeSelf);
+		output += Do("click exitDialogNoButton");
 		Assert.DoesNotContain("ad ", output);
-		Assert.False(Find("removeAds").activeSelf);
+		Assert.False(Find("removeAds").activeSelf || Find("exitDialog").activeSelf);
 	}
 
 	[Fact]

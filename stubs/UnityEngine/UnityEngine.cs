@@ -186,9 +186,16 @@ namespace UnityEngine
 			components.Add(c);
 		}
 
+		/// <summary>
+		/// True while AddComponent runs a component's constructor, where the engine allows no asset loading.
+		/// </summary>
+		internal static bool constructing;
+
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T c = new T();
+			T c;
+			constructing = true;
+			try { c = new T(); } finally { constructing = false; }
 			Attach(c);
 			Behaviour b = c as Behaviour;
 			if (b != null) b.Wake();
@@ -466,6 +473,7 @@ namespace UnityEngine
 		/// </summary>
 		public static Object Load(string path, Type type)
 		{
+			if (GameObject.constructing) throw new InvalidOperationException("Load is not allowed in a MonoBehaviour constructor; call it in Awake or Start");
 			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".png");
 			if (!File.Exists(file)) return null;
 			byte[] png = File.ReadAllBytes(file);
