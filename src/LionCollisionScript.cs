@@ -82,7 +82,7 @@ public class LionCollisionScript : MonoBehaviour {
 								collision.collider.gameObject.GetComponent<Way_Points> ().enabled = false;
 								collision.collider.gameObject.animation.Stop ();
 								collision.collider.gameObject.animation.Play ("Death");
-								collision.collider.gameObject.animation.Play ("lopp Sleep");
+								collision.collider.gameObject.animation.PlayQueued ("lopp Sleep", QueueMode.CompleteOthers);
 						}
 						if (collision.collider.gameObject.name.Equals ("Deer") || collision.collider.gameObject.name.Equals ("cheetah") ||collision.collider.gameObject.name.Equals ("cheetah_black")) {
 								StartCoroutine (stopJoyStick ());

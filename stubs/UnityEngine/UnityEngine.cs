@@ -409,8 +409,8 @@ namespace UnityEngine
 	public enum RuntimePlatform { LinuxPlayer, Android, IPhonePlayer }
 	public enum ScreenOrientation { LandscapeLeft }
 	public enum KeyCode { Escape }
-	public enum TouchPhase { Began, Moved, Ended }
-	public enum QueueMode { PlayNow }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
+	public enum QueueMode { CompleteOthers, PlayNow }
 
 	public static class Screen
 	{
@@ -641,7 +641,7 @@ namespace UnityEngine
 		/// </summary>
 		public string played;
 		public void Play(string animation) { played = animation; }
-		public void PlayQueued(string animation, QueueMode queue) { played = animation; }
+		public void PlayQueued(string animation, QueueMode queue) { if (queue == QueueMode.PlayNow) played = animation; }
 		public void Stop() { }
 	}
 
