@@ -19,32 +19,19 @@ public class MultiresolutionObject : MonoBehaviour {
 		x = 800f;
 		y = 480f;
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		render = base.gameObject.GetComponent<SpriteRenderer>().renderer as SpriteRenderer;
-		Vector3 sprite = Camera.main.WorldToScreenPoint(render.transform.localScale);
+		render = gameObject.GetComponent<SpriteRenderer>();
 
 
 		
 		float screenx = Screen.width;
 		float screeny = Screen.height;
 		float localscalex=transform.localScale.x;
-		float localscaley=transform.localScale.y;
 
-		float val1 = (((localscalex*480)/800)*screeny)/screenx;
-		// Only val2 is applied: scale.x * 0.6 * width/height. At 1280x720, a scale of 1 becomes
+		// scale.x * 0.6 * width/height. At 1280x720, a scale of 1 becomes
 		// 0.6 * 1.778 ≈ 1.067. At 800x480 it stays 1.
-		float val2 = (((localscalex*480)/800)*screenx)/screeny;
-		float val3 = ((((localscalex*800)/480)*screenx)/screeny);
-		float val4 = ((((localscalex*800)/480)*screeny)/screenx);
-
-		float val5 = (((localscaley*480)/800)*screeny)/screenx;
+		float scaleX = (((localscalex*480)/800)*screenx)/screeny;
 		
-		float val6 =(((localscaley*480)/800)*screenx)/screeny;
-		
-		float val7 =(((localscaley*800)/480)*screenx)/screeny;
-		
-		float val8 =(((localscaley*800)/480)*screeny)/screenx;
-		
-		transform.localScale = new Vector3(val2,transform.localScale.y,transform.localScale.z);
+		transform.localScale = new Vector3(scaleX,transform.localScale.y,transform.localScale.z);
 		
 		// Uses the same factor as the scale. Running it again would compound.
 		float locposX =
