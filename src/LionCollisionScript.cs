@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using System.Collections.Generic;
 /// <summary>
 /// Sits on a child of the Lion. Only colliders tagged Hurdle or Enemy trigger the attack,
 /// slow-down, kills and health refill.
@@ -28,7 +27,6 @@ public class LionCollisionScript : MonoBehaviour {
 	goatScript = transform.GetComponentInParent<Lion>();
 	}
 	
-	static Dictionary<string,int> w= new Dictionary<string, int>();
 	void OnCollisionEnter(Collision collision) {
 				
 		Debug.Log("colision detected"+collision.gameObject.name);
@@ -107,9 +105,8 @@ public class LionCollisionScript : MonoBehaviour {
 			// bar to full scale, then clears the prompt, icon, button and flag.
 			if(collision.collider.name == HealthBar.Health_Increasing_Animals_name)
 			{
-				Vector3 SpriteScalar = new Vector3(1,1,1);
 				HealthBar.mytime = 100;
-				healthBar.transform.localScale = SpriteScalar;
+				healthBar.transform.localScale = Vector3.one;
 					
 				Health_Increasing_Animals_text.text = string.Empty;
 				Health_Increasing_Animals_text.GetComponentInChildren<SpriteRenderer>().enabled = false;

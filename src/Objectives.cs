@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
 /// Tracks per-level collection targets. A count of -1 means the item is not an objective for this
@@ -112,11 +111,6 @@ public class Objectives : MonoBehaviour
 	
 	AudioSource mainAudioSource;
 
-	/// <summary>
-	/// This dictionary is never assigned or read in this class.
-	/// </summary>
-	private static Dictionary<string, int> aa;
-	
 	// Use this for initialization
 	void Start ()
 	{
