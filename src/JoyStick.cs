@@ -70,8 +70,6 @@ public class JoyStick : MonoBehaviour {
 		} else {
 			
 			
-			 Ray  ray = _camera.ScreenPointToRay(Input.mousePosition);
-			
 			
 			if(Input.GetMouseButtonDown(0)) {
 				OnMouseDownEvent(new Vector2(Input.mousePosition.x, Input.mousePosition.y));

@@ -129,7 +129,7 @@ public class MainMenuScript : MonoBehaviour {
 	public void ButtonsAudio(AudioClip aud)
 	{
 		Debug.Log (" .............................Dev_XY .............................. UI Button Audio");
-		GameObject.Find ("Main Camera").GetComponent<AudioSource>().audio.PlayOneShot (aud);
+		GameObject.Find ("Main Camera").GetComponent<AudioSource>().PlayOneShot (aud);
 	}
 
 }

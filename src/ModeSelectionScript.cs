@@ -85,6 +85,6 @@ public class ModeSelectionScript : MonoBehaviour {
 	public void ButtonsAudio(AudioClip aud)
 	{
 		Debug.Log (" .............................Dev_XY .............................. UI Button Audio");
-		GameObject.Find ("Main Camera").GetComponent<AudioSource>().audio.PlayOneShot (aud);
+		GameObject.Find ("Main Camera").GetComponent<AudioSource>().PlayOneShot (aud);
 	}
 }
